@@ -1,0 +1,9 @@
+namespace Agilent.SA.Vsa
+{
+    /// <summary>
+    /// A collection of FrequencyChannel objects.
+    /// </summary>
+    public abstract class FrequencyChannelCollection : RemotableCollection<FrequencyChannel>
+    {
+    }
+}

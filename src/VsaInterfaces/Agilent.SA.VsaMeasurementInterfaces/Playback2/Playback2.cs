@@ -1,0 +1,9 @@
+namespace Agilent.SA.Vsa
+{
+	/// <summary>
+	/// Represents the trigger of the VSA Playback measurement hardware.
+	/// </summary>
+	public abstract class PlaybackTrigger : Trigger
+	{
+	}
+}
