@@ -277,8 +277,11 @@ namespace Agilent.SA.Vsa
                 clientProperties["priority"] = "0";
                 clientProperties["includeVersions"] = "False";
 
+                var formatterProperties = new Hashtable();
+                formatterProperties["includeVersions"] = "False";
+
                 var clientChannel = new TcpClientChannel(clientProperties,
-                    new BinaryClientFormatterSinkProvider(clientProperties, null));
+                    new BinaryClientFormatterSinkProvider(formatterProperties, null));
 
                 ChannelServices.RegisterChannel(clientChannel, false);
 

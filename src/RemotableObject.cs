@@ -54,6 +54,7 @@ namespace Agilent.SA.Vsa
                     if (!_isDisposed)
                     {
                         Dispose(true);
+                        _isDisposed = true;
                     }
                 }
                 finally
@@ -96,6 +97,23 @@ namespace Agilent.SA.Vsa
         protected virtual T[] ValidValues<T>(string propertyName)
         {
             return null;
+        }
+
+        /// <summary>
+        /// Raises the <see cref="PropertyChanged"/> and <see cref="RemotePropertyChanged"/> events.
+        /// </summary>
+        protected virtual void NotifyPropertyChanged(string propertyName)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+            var remoteHandler = RemotePropertyChanged;
+            if (remoteHandler != null)
+            {
+                remoteHandler(this, new RemotePropertyChangedEventArgs(propertyName));
+            }
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace Agilent.SA.Vsa
 	/// <summary>
 	/// Objects holding the current setup must inherit from this object
 	/// </summary>
-	public abstract class UserInputChangeRegister : RemotableObject
+	public abstract partial class UserInputChangeRegister : RemotableObject
 	{
 		/// <summary>
 		/// Reset the flag to record any more changes

@@ -32,6 +32,7 @@ namespace Agilent.SA.Vsa
 		protected RemotableCollection()
 		{
 			_list = new VsaObservableCollection<T>(this);
+			_list.CollectionChanged += (sender, e) => { var handler = CollectionChanged; if (handler != null) handler(this, e); };
 		}
 
 		#endregion

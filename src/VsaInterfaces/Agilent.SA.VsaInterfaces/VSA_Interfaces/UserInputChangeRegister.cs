@@ -6,7 +6,7 @@ namespace Agilent.SA.Vsa
     /// The enumeration of the UserInputChangeBits has been defined as a bit mask since multiple bits can be expected to 
     /// be sampled once and then read to minimize latencies of sampling.
     /// </summary>
-    public abstract class UserInputChangeRegister : RemotableObject
+    public abstract partial class UserInputChangeRegister : RemotableObject
     {
         /// <summary>
         /// Gets the current register value.
