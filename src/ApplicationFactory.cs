@@ -7,6 +7,7 @@ namespace Agilent.SA.Vsa
     using System.Globalization;
     using System.IO;
     using System.Linq;
+    using System.Net;
     using System.Net.Sockets;
     using System.Reflection;
     using System.Runtime.InteropServices;
@@ -292,7 +293,13 @@ namespace Agilent.SA.Vsa
                 var serverFormatter = new BinaryServerFormatterSinkProvider(serverProperties, null);
                 serverFormatter.TypeFilterLevel = TypeFilterLevel.Full;
 
-                var serverChannel = new TcpServerChannel(@"vsaIncomingTcpClient", 0, serverFormatter);
+                // Only the VSA on this computer calls back, so listen on the loopback address alone.
+                var serverChannelProperties = new Hashtable();
+                serverChannelProperties["name"] = "vsaIncomingTcpClient";
+                serverChannelProperties["port"] = 0;
+                serverChannelProperties["bindTo"] = IPAddress.Loopback.ToString();
+
+                var serverChannel = new TcpServerChannel(serverChannelProperties, serverFormatter);
                 ChannelServices.RegisterChannel(serverChannel, false);
 
                 AppDomain.CurrentDomain.AssemblyResolve += CurrentDomainAssemblyResolve;

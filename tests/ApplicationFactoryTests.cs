@@ -2,8 +2,12 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
 using System.Threading;
 using Agilent.SA.Vsa;
 using Xunit;
@@ -26,6 +30,11 @@ namespace VsaInterfaces.Tests
                 Assert.Equal(vsa.Build, app.Build);
                 Assert.Equal(vsa.Build, app.Title);
                 Assert.Equal(vsa.Build, onPort.Build);
+
+                var incoming = (TcpServerChannel)ChannelServices.GetChannel("vsaIncomingTcpClient");
+                int incomingPort = new Uri(incoming.GetChannelUri()).Port;
+                Assert.Equal(new[] { IPAddress.Loopback }, IPGlobalProperties.GetIPGlobalProperties()
+                    .GetActiveTcpListeners().Where(listener => listener.Port == incomingPort).Select(listener => listener.Address));
             }
         }
 

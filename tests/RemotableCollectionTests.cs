@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using Agilent.SA.Vsa;
 using Xunit;
 
@@ -61,6 +62,18 @@ namespace VsaInterfaces.Tests
                 NotifyCollectionChangedAction.Remove,
             }, actions.ToArray());
             Assert.Equal(new[] { items[2] }, collection);
+        }
+
+        [Fact]
+        public void AddRangeReportsTheItemsOfAOneShotSequence()
+        {
+            var collection = new ObservableCollection();
+            IList added = null;
+            collection.CollectionChanged += (sender, e) => added = e.NewItems;
+
+            collection.AddRange(Enumerable.Range(0, 2).Select(i => new Observable()));
+
+            Assert.Equal(collection.Cast<object>(), added.Cast<object>());
         }
 
         [Fact]

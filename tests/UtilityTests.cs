@@ -13,6 +13,8 @@ namespace VsaInterfaces.Tests
     /// </summary>
     public class AdcExtension : InputExtension
     {
+        public AdcExtension() { GroupIndex = 1; }
+
         [StateKey("Gain")]
         public double Gain { get; set; }
 
@@ -51,6 +53,7 @@ namespace VsaInterfaces.Tests
             var names = adc.ParameterNames(InstrumentType.Adc);
             Array.Sort(names);
             Assert.Equal(new[] { "Gain", "Kind" }, names);
+            Assert.Equal(1, adc.GroupIndex);
         }
 
         [Fact]

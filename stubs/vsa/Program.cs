@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Globalization;
 using System.IO;
+using System.Net;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
@@ -43,6 +44,7 @@ namespace Agilent.SA.Vsa.Vector
             serverFormatter.TypeFilterLevel = TypeFilterLevel.Full;
             var properties = new Hashtable();
             properties["port"] = port;
+            properties["bindTo"] = IPAddress.Loopback.ToString();
             ChannelServices.RegisterChannel(new TcpChannel(properties, null, serverFormatter), false);
 
             var quit = new ManualResetEvent(false);

@@ -27,6 +27,10 @@ namespace Agilent.SA.Vsa
             {
                 return _groupIndex;
             }
+            protected set
+            {
+                _groupIndex = value;
+            }
         }
 
         /// <summary>

@@ -289,7 +289,8 @@ namespace Agilent.SA.Vsa
 
 				if (dataToAdd == null) return;
 
-				foreach (TItemType item in dataToAdd)
+				List<TItemType> toAdd = new List<TItemType>(dataToAdd);
+				foreach (TItemType item in toAdd)
 				{
 					Items.Add(item);
 				}
@@ -298,7 +299,6 @@ namespace Agilent.SA.Vsa
 				OnPropertyChanged(new PropertyChangedEventArgs("Count"));
 				OnPropertyChanged(new PropertyChangedEventArgs("Items"));
 
-				List<TItemType> toAdd = new List<TItemType>(dataToAdd);
 				OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, toAdd));
 			}
 
