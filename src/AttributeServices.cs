@@ -27,9 +27,7 @@ namespace Agilent.SA.VsaImplementation
                 return null;
             }
 
-            T[] attributes = (T[])attributeProvider.GetCustomAttributes(typeof(T), false);
-
-            return attributes;
+            return (T[])attributeProvider.GetCustomAttributes(typeof(T), false);
         }
 
         /// <summary>
@@ -45,8 +43,7 @@ namespace Agilent.SA.VsaImplementation
             {
                 return null;
             }
-            T[] attributes = (T[])attributeProvider.GetCustomAttributes(typeof(T), inherit);
-            return attributes;
+            return (T[])attributeProvider.GetCustomAttributes(typeof(T), inherit);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Agilent.SA.VsaImplementation
         {
             if (channel > 0)
             {
-                key = key + "." + SUBKEY_IN_CHAN + ((int)(channel + 1)).ToString();
+                key = key + "." + SUBKEY_IN_CHAN + (channel + 1).ToString();
             }
             return key;
         }
@@ -33,7 +33,7 @@ namespace Agilent.SA.VsaImplementation
         {
             if (trace > 0)
             {
-                key = key + "." + SUBKEY_TRACE + ((int)(trace + 1)).ToString();
+                key = key + "." + SUBKEY_TRACE + (trace + 1).ToString();
             }
             return key;
         }

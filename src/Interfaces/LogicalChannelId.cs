@@ -35,8 +35,7 @@ namespace Agilent.SA.Vsa
 				throw new ArgumentNullException("channelIds");
 
 			this._operation = operation;
-			var channelIdList = channelIds.ToList();
-			this._channelIds = new ReadOnlyCollection<ChannelId>(channelIdList);
+			this._channelIds = new ReadOnlyCollection<ChannelId>(channelIds.ToList());
 		}
 
 		/// <summary>

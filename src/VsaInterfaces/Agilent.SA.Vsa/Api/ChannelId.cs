@@ -114,8 +114,7 @@ namespace Agilent.SA.Vsa
         /// </returns>
         public override string ToString()
         {
-            string s = Group.ToString(CultureInfo.InvariantCulture) + ':' + Channel.ToString(CultureInfo.InvariantCulture);
-            return s;
+            return Group.ToString(CultureInfo.InvariantCulture) + ':' + Channel.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>

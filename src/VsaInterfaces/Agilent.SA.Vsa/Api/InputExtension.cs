@@ -198,8 +198,7 @@ namespace Agilent.SA.Vsa
                     if (sak.Key == key)
                     {
                         // ok - found the method
-                        string methodName = method.Name;
-                        return methodName;
+                        return method.Name;
                     }
                 }
             }

@@ -324,20 +324,18 @@ namespace Agilent.SA.Vsa
 				{
 					_ignoreCollectionChanged = true;
 					int index = 0;
+					foreach (TItemType data in newData)
 					{
-						foreach (TItemType data in newData)
+						int oldIndex = base.IndexOf(data);
+						if (oldIndex < 0)
 						{
-							int oldIndex = base.IndexOf(data);
-							if (oldIndex < 0)
-							{
-								base.Insert(index, data);
-							}
-							else
-							{
-								Move(oldIndex, index);
-							}
-							index++;
+							base.Insert(index, data);
 						}
+						else
+						{
+							Move(oldIndex, index);
+						}
+						index++;
 					}
 
 					// remove items that are no more
@@ -373,13 +371,11 @@ namespace Agilent.SA.Vsa
 
 				if (count == 0) return;
 
-				int realCount = count;
-
 				List<TItemType> removedItems = new List<TItemType>();
 				try
 				{
 					_ignoreCollectionChanged = true;
-					for (int ii = index, cnt = 0; ii < Items.Count && cnt < realCount; cnt++)
+					for (int ii = index, cnt = 0; ii < Items.Count && cnt < count; cnt++)
 					{
 						removedItems.Add(Items[ii]);
 						this.Items.RemoveAt(ii);
