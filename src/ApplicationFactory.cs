@@ -126,9 +126,9 @@ namespace Agilent.SA.Vsa
             {
                 portNumber = DEFAULT_PORT;
             }
-            else if ((portNumber < 0) || (portNumber > 65535))
+            else if ((portNumber < IPEndPoint.MinPort) || (portNumber > IPEndPoint.MaxPort))
             {
-                throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, @"Invalid TCP port number {0}; valid range is {1} to {2}", portNumber, 0, 65535), "portNumber");
+                throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, @"Invalid TCP port number {0}; valid range is {1} to {2}", portNumber, IPEndPoint.MinPort, IPEndPoint.MaxPort), "portNumber");
             }
 
             if (startNewCopy)
@@ -491,7 +491,7 @@ namespace Agilent.SA.Vsa
                     var portNumbers = new List<ApplicationIdentifier>();
 
                     // ask TCP for the running port numbers
-                    int ipVersion = 2;    // IPv4 = 2, IPv6 = 23
+                    int ipVersion = (int)AddressFamily.InterNetwork;
                     int tableSize = 0;
 
                     // Getting the buffer size required by TCP first
