@@ -50,8 +50,8 @@ namespace Agilent.SA.Vsa
 
             // Make sure the type is a flagged enumeration - have to assume that is the only 
             // flagged enumerated properties that could show up for getting or setting.
-            object[] a = pi.PropertyType.GetCustomAttributes(typeof(FlagsAttribute), false);
-            if (a.Length == 0)
+            object[] flagsAttributes = pi.PropertyType.GetCustomAttributes(typeof(FlagsAttribute), false);
+            if (flagsAttributes.Length == 0)
             {
                 throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, "The property '{0}' must be a property that returns a flag-type enumerated value", propertyName));
             }
@@ -107,8 +107,8 @@ namespace Agilent.SA.Vsa
 
             // Make sure the type is a flagged enumeration - have to assume that is the only 
             // flagged enumerated properties that could show up for getting or setting.
-            object[] a = pi.PropertyType.GetCustomAttributes(typeof(FlagsAttribute), false);
-            if (a.Length == 0)
+            object[] flagsAttributes = pi.PropertyType.GetCustomAttributes(typeof(FlagsAttribute), false);
+            if (flagsAttributes.Length == 0)
             {
                 throw new InvalidOperationException(string.Format(CultureInfo.InvariantCulture, "The property '{0}' must be a property that returns a flag-type enumerated value", propertyName));
             }
