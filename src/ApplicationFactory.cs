@@ -202,9 +202,10 @@ namespace Agilent.SA.Vsa
 
         static void OnGlacierExited(object sender, EventArgs e)
         {
-            if (_startEvent != null)
+            EventWaitHandle startEvent = _startEvent;
+            if (startEvent != null)
             {
-                _startEvent.Set();
+                startEvent.Set();
             }
         }
 

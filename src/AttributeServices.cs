@@ -55,7 +55,7 @@ namespace Agilent.SA.VsaImplementation
         public static T GetFirstAttribute<T>(this ICustomAttributeProvider attributeProvider)
         where T: class
         {
-            return GetAttributes<T>(attributeProvider).FirstOrDefault();
+            return GetAttributes<T>(attributeProvider)?.FirstOrDefault();
         }
 
 
@@ -68,7 +68,7 @@ namespace Agilent.SA.VsaImplementation
         public static T GetFirstAttribute<T>(this ICustomAttributeProvider attributeProvider, bool inherit)
         where T : class
         {
-            return GetAttributes<T>(attributeProvider, inherit).FirstOrDefault();
+            return GetAttributes<T>(attributeProvider, inherit)?.FirstOrDefault();
         }
 
         /// <summary>

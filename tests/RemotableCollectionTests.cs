@@ -126,6 +126,21 @@ namespace VsaInterfaces.Tests
         }
 
         [Fact]
+        public void ListViewsFindNothingOfAnotherType()
+        {
+            var collection = new ObservableCollection();
+            var items = Items(1);
+            collection.AddRange(items);
+            IList list = collection;
+
+            Assert.Equal(0, list.IndexOf(items[0]));
+            Assert.True(list.Contains(items[0]));
+            Assert.Equal(-1, collection.IndexOf("text"));
+            Assert.Equal(-1, list.IndexOf("text"));
+            Assert.False(list.Contains("text"));
+        }
+
+        [Fact]
         public void CopyToChecksItsArguments()
         {
             var collection = new ObservableCollection();

@@ -116,6 +116,8 @@ namespace VsaInterfaces.Tests
             Assert.True(auto.IsAttributeDefined<EnumDisplayNameAttribute>());
             Assert.False(typeof(TriggerStyle).GetField("Periodic").IsAttributeDefined<DataKeyAttribute>(true));
             Assert.Null(AttributeServices.GetAttributes<DataKeyAttribute>(null));
+            Assert.Null(AttributeServices.GetFirstAttribute<DataKeyAttribute>(null));
+            Assert.Null(AttributeServices.GetFirstAttribute<DataKeyAttribute>(null, true));
             Assert.False(AttributeServices.IsAttributeDefined<DataKeyAttribute>(null));
         }
 

@@ -165,7 +165,7 @@ namespace Agilent.SA.Vsa
 		/// <returns>Index if found or -1 if item not found.</returns>
 		public int IndexOf(object item)
 		{
-			return this.IndexOf((T)item);
+			return (item is T || item == null) ? this.IndexOf((T)item) : -1;
 		}
 
 		/// <summary>
@@ -653,7 +653,7 @@ namespace Agilent.SA.Vsa
 		/// <returns></returns>
 		bool System.Collections.IList.Contains(object value)
 		{
-			return this.Contains((T)value);
+			return (value is T || value == null) && this.Contains((T)value);
 		}
 
 		/// <summary>
